@@ -45,8 +45,8 @@ namespace PLM33PC
         {
             byte[] outBuff = new byte[2];
 
-            outBuff[0] = highOrderValue;
-            outBuff[1] = lowOrderValue;
+            outBuff[1] = highOrderValue;
+            outBuff[0] = lowOrderValue;
 
             return BitConverter.ToUInt16(outBuff, 0);
         }
