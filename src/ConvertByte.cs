@@ -120,7 +120,7 @@ namespace PLM33PC
         public static byte[] TemperatureFloatToByteArray(float temperature)
         {
             temperature *= 10;
-            return BitConverter.GetBytes((Int16)Convert.ToInt16(temperature));
+            return BitConverter.GetBytes(Convert.ToInt16(temperature));
         }
 
         /// <summary>
